@@ -22,6 +22,24 @@ internal partial class IOPxGlobalBOMMessage : IGlobalBOMMessage
     {
         m_message = null;
     }
+    ~IOPxGlobalBOMMessage()
+    {
+        Dispose(false);
+    }
+    /// <summary>
+    /// Lets go of the native message on explicit disposal; the caller owns it, so it is not freed.
+    /// </summary>
+    private unsafe void ade()
+    {
+        m_message = null;
+    }
+    /// <summary>
+    /// Lets go of the native message on finalization; as in <see cref="ade"/>, it is not freed.
+    /// </summary>
+    private unsafe void adf()
+    {
+        m_message = null;
+    }
     /// <summary>
     /// With this attribute, corrupted-state exceptions raised during cleanup can be caught inside
     /// the cleanup calls instead of skipping them.

@@ -36,6 +36,24 @@ internal partial class IOPxXtraTreeListMessage : ITreeListMessage
         return m_tree;
     }
     /// <summary>
+    /// Forwards a tree message and its data to the native sink: slot 0 of its vtable,
+    /// void OnMessage(int message, void* data), called with the thiscall convention.
+    /// </summary>
+    private unsafe void OnMessage(int message, IntPtr data)
+    {
+        if (m_message != null)
+        {
+            ((delegate* unmanaged[Thiscall]<IOPxITreeListMessage*, int, IntPtr, void>)(*(IntPtr**)m_message)[0])(m_message, message, data);
+        }
+    }
+    /// <summary>
+    /// Removes the subscription that the constructors add, so the tree no longer reaches this object.
+    /// </summary>
+    private void adx()
+    {
+        m_tree.Message -= new TreeControlDotNETMessage(this.OnMessage);
+    }
+    /// <summary>
     /// Cleanup runs only on explicit disposal; a finalizer call with false does nothing here.
     /// </summary>
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
