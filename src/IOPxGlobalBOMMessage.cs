@@ -29,14 +29,15 @@ internal partial class IOPxGlobalBOMMessage : IGlobalBOMMessage
     /// <summary>
     /// Lets go of the native message on explicit disposal; the caller owns it, so it is not freed.
     /// </summary>
-    private unsafe void ade()
+    private unsafe void ReleaseOnDispose()
     {
         m_message = null;
     }
     /// <summary>
-    /// Lets go of the native message on finalization; as in <see cref="ade"/>, it is not freed.
+    /// Lets go of the native message on finalization; as in <see cref="ReleaseOnDispose"/>, it is
+    /// not freed.
     /// </summary>
-    private unsafe void adf()
+    private unsafe void ReleaseOnFinalize()
     {
         m_message = null;
     }
@@ -51,10 +52,10 @@ internal partial class IOPxGlobalBOMMessage : IGlobalBOMMessage
         // ever runs per call.
         if (disposing)
         {
-            ade();
+            ReleaseOnDispose();
             return;
         }
-        adf();
+        ReleaseOnFinalize();
     }
     public void Dispose()
     {
