@@ -49,7 +49,7 @@ internal partial class IOPxXtraTreeListMessage : ITreeListMessage
     /// <summary>
     /// Removes the subscription that the constructors add, so the tree no longer reaches this object.
     /// </summary>
-    private void adx()
+    private void UnsubscribeFromTree()
     {
         m_tree.Message -= new TreeControlDotNETMessage(this.OnMessage);
     }
@@ -60,7 +60,7 @@ internal partial class IOPxXtraTreeListMessage : ITreeListMessage
     {
         if (disposing)
         {
-            adx();
+            UnsubscribeFromTree();
         }
     }
     public void Dispose()
