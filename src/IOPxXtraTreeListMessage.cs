@@ -18,7 +18,7 @@ internal partial class IOPxXtraTreeListMessage : ITreeListMessage
     public unsafe IOPxXtraTreeListMessage(IOPxITreeListMessage* message)
     {
         m_message = message;
-        m_tree = TreeListFactory.CreateTreeList((ITreeListMessage)this);
+        m_tree = TreeListFactory.CreateTreeList(this);
         // This subscription keeps this object reachable from the tree until it is removed.
         m_tree.Message += new TreeControlDotNETMessage(this.OnMessage);
     }
@@ -28,7 +28,7 @@ internal partial class IOPxXtraTreeListMessage : ITreeListMessage
     private unsafe IOPxXtraTreeListMessage()
     {
         this.m_message = null;
-        m_tree = TreeListFactory.CreateTreeList((ITreeListMessage)this);
+        m_tree = TreeListFactory.CreateTreeList(this);
         m_tree.Message += new TreeControlDotNETMessage(this.OnMessage);
     }
     public ITreeControlDotNET Tree()
