@@ -20,12 +20,12 @@ namespace b
         {
             // This flag records whether the lock was really taken, so the finally block releases
             // it only in that case.
-            bool flag = (false);
+            bool lockTaken = false;
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
                 RuntimeHelpers.PrepareConstrainedRegions();
-                Monitor.Enter(@lock, ref flag);
+                Monitor.Enter(@lock, ref lockTaken);
                 // Preparing the delegate ahead of time lets it run later inside a constrained
                 // region without needing JIT work.
                 RuntimeHelpers.PrepareDelegate(handler);
@@ -35,7 +35,7 @@ namespace b
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(@lock);
                 }
@@ -69,12 +69,12 @@ namespace b
         [PrePrepareMethod]
         private void SingletonDomainUnload(object source, EventArgs arguments)
         {
-            bool flag = (false);
+            bool lockTaken = false;
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
                 RuntimeHelpers.PrepareConstrainedRegions();
-                Monitor.Enter(@lock, ref flag);
+                Monitor.Enter(@lock, ref lockTaken);
                 // Enumerating a Stack visits items from top to bottom; an exception from one
                 // handler stops the rest from running.
                 foreach (EventHandler current in this)
@@ -82,7 +82,7 @@ namespace b
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(@lock);
                 }
